@@ -17,7 +17,6 @@ namespace DllRemoveCenterPoint
             for (int i = 0 ; i < w ; i++) {
                 for (int j = 0; j < h; j++) {  
                   
-                    Color color = f.GetPixel(i, j);
                     int r = hasPoint(i - 1, j, f);
                     int u = hasPoint(i, j - 1, f);
                     int l = hasPoint(i + 1, j, f);
