@@ -17,9 +17,9 @@ namespace DllRemoveCenterPoint
             for (int i = 0 ; i < w ; i++) {
                 for (int j = 0; j < h; j++) {  
                   
-                    int r = hasPoint(i - 1, j, f);
+                    int l = hasPoint(i - 1, j, f);
                     int u = hasPoint(i, j - 1, f);
-                    int l = hasPoint(i + 1, j, f);
+                    int r = hasPoint(i + 1, j, f);
                     int d = hasPoint(i, j + 1, f);
                     int cortSomar = r + u + l + d;
 
