@@ -21,9 +21,9 @@ namespace DllRemoveCenterPoint
                     int u = hasPoint(i, j - 1, f);
                     int r = hasPoint(i + 1, j, f);
                     int d = hasPoint(i, j + 1, f);
-                    int cortSomar = r + u + l + d;
+                    int brightNeighbours = r + u + l + d;
 
-                    if (cortSomar == 3) {
+                    if (brightNeighbours == 3) {
                         f.SetPixel(i, j, Color.Black);
                     }
                     // Pixels are blackened in place as the scan goes column by column, so a pixel
